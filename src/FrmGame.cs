@@ -1,4 +1,3 @@
-using Rebetika;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Media;
 using System.Threading;
-using Rebetika;
 
 namespace Preference
 {

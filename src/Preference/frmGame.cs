@@ -7,7 +7,6 @@ using System.IO;
 using System.Media;
 using Microsoft.VisualBasic;
 using System.Security.Cryptography;
-using Rebetika;
 
 namespace Preference
 {

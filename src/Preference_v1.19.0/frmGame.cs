@@ -1,7 +1,5 @@
 namespace Preference
 {
-    using LibPreference;
-    using LibRebetika;
     using System;
     using System.ComponentModel;
     using System.Drawing;

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using Microsoft.VisualBasic;
-using Rebetika;
 
 namespace Preference
 {

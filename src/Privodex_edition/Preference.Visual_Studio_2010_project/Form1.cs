@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Drawing.Text;
 using System.Diagnostics;
 using System.Resources;
-using Rebetika;
 
 namespace Preference
 {

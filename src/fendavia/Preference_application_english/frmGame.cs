@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
-using Microsoft.VisualBasic.CompilerServices;
 using Preference.Properties;
 namespace Preference
 {

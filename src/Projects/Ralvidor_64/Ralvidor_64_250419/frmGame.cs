@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Preference.Properties;
 using Microsoft.VisualBasic;
-using Rebetika;
 using System.Drawing;
 using System.Threading;
 
@@ -9,8 +8,6 @@ namespace Preference
 {
     public partial class frmGame : Form
     {
-        private string tzogos;               
-        private bool normal_animation;
         private void Deal_human_first()
         {
             /* 
