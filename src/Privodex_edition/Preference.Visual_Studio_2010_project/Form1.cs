@@ -76,8 +76,15 @@ namespace Preference
 				kavouras = Menu_kavouras.Checked = false;
 			
 			if(panel_Trash.Location.X<1000)
+			{
 				// The talons are touched!
-				Sort_cards(player_cards,12,"MAN");
+				int[] shown = (int[])player_and_talon_cards.Clone();
+				Sort_and_show_human_and_talon_cards();
+				foreach(Control c in panel_Trash.Controls)
+					if(c.GetType().FullName == "System.Windows.Forms.CheckBox" && player_and_talon_cards[c.TabIndex] != shown[c.TabIndex])
+						((CheckBox)c).Checked = false;
+				return;
+			}
 			else
 				// We are playing normal game
 				Sort_cards(player_cards,10,"MAN");

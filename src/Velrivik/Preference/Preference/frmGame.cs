@@ -596,6 +596,7 @@ namespace Preference
                             }
                             else
                             {
+                                apontas = "HY";
                                 if (language != "English")
                                 {
                                     lbl_Invite_no.Text = "Όχι";
@@ -610,6 +611,7 @@ namespace Preference
                                 lbl_Invite_no.Location = new Point(542, 630);
                             }
                         }
+                        else PC_play();
                     }
                     else if (tzogadoros == "HY" && PC_pass)
                     {
@@ -624,6 +626,7 @@ namespace Preference
                             }
                             else
                             {
+                                apontas = "PC";
                                 if (language != "English")
                                 {
                                     lbl_Invite_no.Text = "Όχι";
@@ -638,6 +641,7 @@ namespace Preference
                                 lbl_Invite_no.Location = new Point(542, 630);
                             }
                         }
+                        else HY_play();
                     }
                     break;
             }
