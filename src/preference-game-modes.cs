@@ -138,9 +138,9 @@ namespace Preference
                 }
                 else if (discard_computer[2] == 0)//vale mia
                 {
-                     if (Get_card_type(talon[1]) != atou && talon[1] % 8 != 0)//kovei thn prwth
+                     if (Get_card_type(talon[1]) != atou && talon[1] % 8 != 0 && talon[1] != discard_computer[1])//kovei thn prwth
                         discard_computer[2] = talon[1];
-                    else if (Get_card_type(talon[2]) != atou && talon[2] % 8 != 0)//kobei th deuterh
+                    else if (Get_card_type(talon[2]) != atou && talon[2] % 8 != 0 && talon[2] != discard_computer[1])//kobei th deuterh
                         discard_computer[2] = talon[2];
                     else//koboume apo palio tralo
                     {
@@ -148,7 +148,7 @@ namespace Preference
                         for (int qq = 1; qq < 11; qq++)
                         {
                             string temp = Get_card_type(cards[qq]);
-                            if (temp != atou && cards[qq] % 8 != 0)
+                            if (temp != atou && cards[qq] % 8 != 0 && cards[qq] != discard_computer[1])
                             {
                                 discard_computer[2] = cards[qq];
                                 ok = true;
@@ -156,7 +156,7 @@ namespace Preference
                             }
                         }
                         if (!ok)
-                            discard_computer[2] = talon[2];
+                            discard_computer[2] = talon[2] != discard_computer[1] ? talon[2] : talon[1];
                         if(ok) discard.WriteLine("1 @@talon");
                     }
                 }

@@ -144,7 +144,7 @@ namespace Preference
                     }
                 }
 
-                if (same_hearts == 10)
+                if (same_hearts >= 10)
                 {
                     same_hearts = 9;
                     MAN_expert = true;
@@ -296,7 +296,7 @@ namespace Preference
                     }
                 }
 
-                if (same_diamonds == 10)
+                if (same_diamonds >= 10)
                 {
                     same_diamonds = 9;
                     MAN_expert = true;
@@ -448,7 +448,7 @@ namespace Preference
                     }
                 }
 
-                if (same_clubs == 10)
+                if (same_clubs >= 10)
                 {
                     same_clubs = 9;
                     MAN_expert = true;
@@ -600,7 +600,7 @@ namespace Preference
                     }
                 }
 
-                if (same_spades == 10)
+                if (same_spades >= 10)
                 {
                     same_spades = 9;
                     MAN_expert = true;
@@ -648,19 +648,19 @@ namespace Preference
                 switch (color)
                 {
                     case "♠":
-                        if (color_cards[i] >= 5)
+                        if (color_cards[i] >= 5 && color_cards[i] <= 8)
                         {
                             ligada += 1;
                         }
                         break;
                     case "♣":
-                        if (color_cards[i] >= 13)
+                        if (color_cards[i] >= 13 && color_cards[i] <= 16)
                         {
                             ligada += 1;
                         }
                         break;
                     case "♦":
-                        if (color_cards[i] >= 21)
+                        if (color_cards[i] >= 21 && color_cards[i] <= 24)
                         {
                             ligada += 1;
                         }

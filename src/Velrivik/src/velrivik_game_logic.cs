@@ -365,6 +365,9 @@ namespace Preference
             }
             else
             {
+                rikse_karta = rikse_omoio_mikrotero(who, table_card_type);
+                if (rikse_karta == 69) rikse_karta = rikse_omoio_Asso(who, table_card_type);
+                if (rikse_karta != 69) goto theEnd;
                 // Take with trump
                 for (int atov = 1; atov <= 7; atov++)
                 {
@@ -637,6 +640,7 @@ namespace Preference
                         }
                     }
                 }
+                if (rikse_karta == 69) rikse_karta = stragalia(who);
             }
             else
             {

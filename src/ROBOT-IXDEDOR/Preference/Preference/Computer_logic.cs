@@ -73,6 +73,8 @@ namespace Preference
                             if (out_card != 69) return out_card;
                             out_card = tsakise_me_Asso(who);
                             if (out_card != 69) return out_card;
+                            out_card = tsakise_me_to_mikrotero(who);
+                            if (out_card != 69) return out_card;
                             }
                         out_card = rikse_anomoio_mikro(who);
                         if (out_card == 69) out_card = rikse_anomoio_Asso(who);
