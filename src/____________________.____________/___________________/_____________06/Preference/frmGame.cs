@@ -16,6 +16,25 @@ namespace Preference
             tzogos = combo_Greek_bet.Text;
         }
 
+        void Fill_bet_comboboxes()
+        {
+            string bet = tzogos;
+            string next = Text_in_English(bet);
+
+            combo_English_bet.Items.Clear();
+            combo_Greek_bet.Items.Clear();
+            do
+            {
+                tzogos = next;
+                combo_English_bet.Items.Add(tzogos);
+                combo_Greek_bet.Items.Add(Text_in_Greek(tzogos));
+                next = Next_bet();
+            }
+            while(next != tzogos);
+            combo_English_bet.SelectedIndex = combo_Greek_bet.SelectedIndex = 0;
+            tzogos = bet;
+        }
+
         private void btn_OK_Click(object sender, EventArgs e)
         {
             string msg = "Play";
@@ -744,6 +763,16 @@ namespace Preference
             return kasa;
         }
 
+        int Two_players_kasa_tzogadorou(int mpazes)
+        {
+            return Three_players_kasa_tzogadorou(mpazes);
+        }
+
+        int Invite_kasa_tzogadorou(int mpazes)
+        {
+            return Three_players_kasa_tzogadorou(mpazes);
+        }
+
 
         int Three_players_kapikia_tzogadorou(int mpazes)
         {
@@ -1062,6 +1091,21 @@ namespace Preference
                     break;
                 }
             return kapikia;
+        }
+
+        int Two_players_kapikia_tzogadorou(int mpazes)
+        {
+            return Three_players_kapikia_tzogadorou(mpazes);
+        }
+
+        int Three_players_kapikia_kontradorou(int kontra_mpazes, int mpazes)
+        {
+            int kapikia = - Three_players_kapikia_tzogadorou(mpazes);
+            if(mpazes == 10)
+            {
+                return kapikia / 2;
+            }
+            return kapikia * kontra_mpazes / (10 - mpazes);
         }
     }
 }
