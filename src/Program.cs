@@ -13,7 +13,11 @@ namespace Preference
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new frmGame());
+            // Mono leaves a main form of Application.Run(Form) disabled once its Load disables it (Init does): run it without one
+            frmGame game = new frmGame();
+            game.FormClosed += delegate { Application.Exit(); };
+            game.Show();
+            Application.Run();
         }
     }
 }
