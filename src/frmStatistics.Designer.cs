@@ -74,6 +74,7 @@ namespace Preference
             // 
             // column_Figure
             // 
+            this.column_Figure.Text = "";
             this.column_Figure.Width = 130;
             // 
             // column_PC
