@@ -208,6 +208,7 @@ namespace Preference.Tests
                 Assert.Equal("Παίκτης", game.Get<Label>("lbl_Player").Text);
                 Assert.Equal("HY1", game.Get<Label>("lbl_PC").Text);
                 Assert.Equal("Καπίκια:", game.Get<Label>("lbl_Points").Text);
+                Assert.Equal("Αύξηση", game.Get<ToolStripMenuItem>("Menu_Increase_space").Text);
             }
         }
 

@@ -488,8 +488,8 @@ namespace Preference
 			Menu_Panel_location.Text = "Θέση πάνελ";
 			Menu_horizontial.Text = "Oριζόντια";
 			Menu_vertical.Text = "Κάθετη";
-			Menu_Increase_space.Text =Menu_Horizontial_Decrease.Text =Menu_vertical_decrease.Text = "Μείωση";
-			Menu_Decrease_space.Text =Menu_Vertical_increase.Text =Menu_Horizontial_increase.Text = "Αύξηση";
+			Menu_Decrease_space.Text =Menu_Horizontial_Decrease.Text =Menu_vertical_decrease.Text = "Μείωση";
+			Menu_Increase_space.Text =Menu_Vertical_increase.Text =Menu_Horizontial_increase.Text = "Αύξηση";
 			Menu_spaces.Text = "Κενά μενού";			
 			Menu_Your_name.Text = "Το όνομά σας";
 			Menu_Exit.Text = "Έξοδος";
