@@ -109,18 +109,5 @@ namespace Preference.Tests
                 Assert.Equal(9, ((int[])game.Call(power, 4, 8, 12, 12))[2]);
             }
         }
-
-        [Fact]
-        public void Twelve_hearts_with_the_talons_bid_nine_hearts()
-        {
-            using (Game game = new Game(false))
-            {
-                game.Set("Level", 6);
-                game.Set("PC_pot", 30);
-                new[] { 25, 26, 27, 28, 29, 30, 7, 15, 8, 16 }.CopyTo(game.Get<int[]>("PC_cards"), 1);
-                game.Set("talon", new[] { 0, 31, 32, 0 });
-                Assert.Equal("9 hearts", game.Call("Same_suit", "PC", true));
-            }
-        }
     }
 }

@@ -54,8 +54,10 @@ namespace Preference.Tests
             }
         }
 
+        // Waits for a deal still running (its thread enables the form at the end) before disposing.
         public void Dispose()
         {
+            Pump(() => Form.Enabled);
             Form.Dispose();
             File.Delete("UPS.ini");
         }

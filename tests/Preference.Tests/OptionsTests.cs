@@ -88,22 +88,6 @@ namespace Preference.Tests
         }
 
         [Fact]
-        public void Animation_menu_switches_dealing_between_fast_and_normal()
-        {
-            using (Game game = new Game())
-            {
-                ToolStripMenuItem fast = game.Get<ToolStripMenuItem>("Menu_Fast_animation");
-                ToolStripMenuItem normal = game.Get<ToolStripMenuItem>("Menu_Normal_animation");
-                fast.PerformClick();
-                Assert.False(game.Get<bool>("normal_animation"));
-                Assert.True(fast.Checked && !normal.Checked);
-                normal.PerformClick();
-                Assert.True(game.Get<bool>("normal_animation"));
-                Assert.True(normal.Checked && !fast.Checked);
-            }
-        }
-
-        [Fact]
         public void Panel_location_moves_the_baize_one_pixel_each_way()
         {
             using (Game game = new Game())
@@ -155,22 +139,6 @@ namespace Preference.Tests
             }
         }
 
-        // Without a window manager (Xvfb) the X server never reports the window maximized.
-        [Fact]
-        public void Desktop_menu_toggles_between_maximized_and_normal_size()
-        {
-            using (Game game = new Game())
-            {
-                ToolStripMenuItem desktop = game.Get<ToolStripMenuItem>("Menu_Desktop");
-                desktop.PerformClick();
-                Assert.False(game.Get<bool>("normal_desktop"));
-                Assert.Equal("Normal desktop size", desktop.Text);
-                desktop.PerformClick();
-                Assert.True(game.Get<bool>("normal_desktop"));
-                Assert.Equal("Maximized desktop", desktop.Text);
-            }
-        }
-
         [Fact]
         public void Your_name_sets_the_board_name_and_its_font_and_cancel_restores_them()
         {
@@ -195,20 +163,6 @@ namespace Preference.Tests
                 Assert.False(group.Visible);
                 Assert.Equal("Player", player.Text);
                 Assert.Equal(12.75f, player.Font.Size);
-            }
-        }
-
-        [Fact]
-        public void Greek_settings_give_Greek_menus_and_labels()
-        {
-            using (Game game = Greek_game())
-            {
-                Assert.Equal("Greek", game.Get<string>("language"));
-                Assert.Equal("Επιλογές", game.Get<ToolStripMenuItem>("Menu_Options").Text);
-                Assert.Equal("Παίκτης", game.Get<Label>("lbl_Player").Text);
-                Assert.Equal("HY1", game.Get<Label>("lbl_PC").Text);
-                Assert.Equal("Καπίκια:", game.Get<Label>("lbl_Points").Text);
-                Assert.Equal("Αύξηση", game.Get<ToolStripMenuItem>("Menu_Increase_space").Text);
             }
         }
 

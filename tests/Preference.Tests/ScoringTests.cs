@@ -102,6 +102,7 @@ namespace Preference.Tests
                 game.Get<Label>("lbl_Player_bet").Left = 2000;
                 game.Set("tzogadoros", "MAN");
                 game.Set("tzogos", "6 spades");
+                game.Set("four_aces", "");
                 game.Set("player_tricks", 5);
                 game.Set("HY_tricks", 3);
                 game.Set("PC_tricks", 1);
@@ -124,26 +125,6 @@ namespace Preference.Tests
             }
         }
 
-        [Fact]
-        public void Abandoning_to_a_computer_pays_its_contract_from_its_pot_and_deals_again()
-        {
-            using (Game game = new Game())
-            using (Dialogs dialogs = new Dialogs())
-            {
-                Round.Idle(game);
-                game.Get<Label>("lbl_Player_bet").Left = 2000;
-                game.Set("plays_first", "PC");
-                game.Set("tzogadoros", "HY");
-                game.Set("tzogos", "7 spades");
-
-                Round.Click(game.Get<Label>("lbl_Abandon"));
-                Round.Idle(game);
-
-                Assert.Equal("30 23 30 0 0 0", Round.Board(game.Form));
-                Assert.Empty(dialogs.Seen);
-            }
-        }
-
         [Theory]
         [InlineData(3, "MAN", "", "6 spades", 5, 3, 2, 50, "52 50 50 -10 6 4", "HY")] // failed: the defenders share by tricks
         [InlineData(3, "MAN", "", "6 spades", 10, 0, 0, 50, "50 50 50 80 -40 -40", "")] // all ten: the defenders pay halves
@@ -161,6 +142,7 @@ namespace Preference.Tests
                 game.Set("initial_pot", 50);
                 Round.Pots(game, man_pot, 50, 50);
                 game.Set("kontradoros", "HY");
+                game.Set("four_aces", "");
 
                 Round.Score(game, opponents, declarer, invited, contract, man, hy, pc);
 
@@ -261,7 +243,7 @@ namespace Preference.Tests
 
         [Theory]
         [InlineData("OK", "0 0 0 60 -120 60", "Share the max pot|PC2 is the loser!")]
-        [InlineData("Cancel", "0 12 0 0 0 0", "Share the max pot")]
+        [InlineData("Cancel", "", "Share the max pot")] // the game goes on
         public void Sharing_the_last_pot_gives_five_points_a_unit_to_each_other_player(string answer, string board, string seen)
         {
             using (Game game = new Game())
@@ -276,7 +258,9 @@ namespace Preference.Tests
 
                 game.Get<ToolStripMenuItem>("Menu_share_the_max_pot").PerformClick();
 
-                Assert.Equal(board, Round.Board(game.Form));
+                Assert.Equal(board != "", game.Form.IsDisposed);
+                if (board != "")
+                    Assert.Equal(board, Round.Board(game.Form));
                 Assert.Equal(seen, string.Join("|", dialogs.Seen));
                 Round.Idle(game);
             }

@@ -10,7 +10,7 @@ namespace Preference.Tests
         {
             using (Game game = new Game())
             {
-                Assert.True(game.Form.Visible);
+                Assert.Single(new[] { "Royal", "greek_mythology", "Modiano" }, gallery => game.Get<ToolStripMenuItem>("Menu_" + gallery).Checked);
                 foreach (string who in new[] { "PC", "Player", "HY" })
                 {
                     Assert.Equal("30", game.Get<Label>("lbl_" + who + "_pot").Text);

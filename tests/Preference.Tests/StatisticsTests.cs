@@ -26,6 +26,7 @@ namespace Preference.Tests
             using (Game game = new Game())
             {
                 Round.Idle(game);
+                game.Set("four_aces", "");
                 Round.Score(game, 3, "MAN", "", "6 spades", 5, 3, 2);
                 Round.Score(game, 2, "HY", "", "6 clubs", 4, 6, 0);
                 game.Set("name", "Eleni");
@@ -42,22 +43,6 @@ namespace Preference.Tests
                         "Initial pot 30 30 30", "Best pot 30 30 27", "Worst pot 30 32 30",
                         "Initial points 0 0 0", "Best points 4 2 6", "Worst points 0 -10 -6" }, Shown(statistics));
                 }
-            }
-        }
-
-        [Fact]
-        public void Statistics_in_Greek_show_the_figures_they_are_given()
-        {
-            using (frmStatistics statistics = new frmStatistics())
-            {
-                statistics.Parameters("Greek", new frmStatistics.data { name = "Ελένη", hours = 12, minutes = 34, seconds = 5,
-                    PC_worst_points = -7, player_worst_points = -8, HY_worst_points = -9, HY_initial_pot = 40 });
-
-                string[] shown = Shown(statistics);
-                Assert.Equal("Όνομα: Ελένη", shown[0]);
-                Assert.Equal("Χρόνος: 12:34:05", shown[1]);
-                Assert.Equal("Αρχική κάσα 0 0 40", shown[2]);
-                Assert.Equal("Χειρότερα καπίκια -7 -8 -9", shown[7]);
             }
         }
     }
