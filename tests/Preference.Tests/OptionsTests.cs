@@ -1,8 +1,6 @@
-using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -31,12 +29,6 @@ namespace Preference.Tests
         static void Click(Game game, string item)
         {
             game.Get<ToolStripMenuItem>(item).PerformClick();
-        }
-
-        // A PictureBox button: raise its Click as a mouse click does.
-        static void Press(Game game, string box)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(game.Get<PictureBox>(box), new object[] { EventArgs.Empty });
         }
 
         [Fact]
@@ -149,17 +141,17 @@ namespace Preference.Tests
                 Click(game, "Menu_Your_name");
                 Assert.True(group.Visible);
                 game.Get<TextBox>("text_Name").Text = "Nikos";
-                Press(game, "btn_Up_Font");
-                Press(game, "btn_Up_Font");
-                Press(game, "btn_Down_Font");
+                Round.Click(game.Get<PictureBox>("btn_Up_Font"));
+                Round.Click(game.Get<PictureBox>("btn_Up_Font"));
+                Round.Click(game.Get<PictureBox>("btn_Down_Font"));
                 Assert.Equal(13f, player.Font.Size);
-                Press(game, "btn_OK_name");
+                Round.Click(game.Get<PictureBox>("btn_OK_name"));
                 Assert.False(group.Visible);
                 Assert.Equal("Nikos", player.Text);
                 Assert.Equal("Nikos", game.Get<string>("name"));
 
                 Click(game, "Menu_Your_name");
-                Press(game, "btn_Cancel_name");
+                Round.Click(game.Get<PictureBox>("btn_Cancel_name"));
                 Assert.False(group.Visible);
                 Assert.Equal("Player", player.Text);
                 Assert.Equal(12.75f, player.Font.Size);

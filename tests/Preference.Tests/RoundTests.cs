@@ -70,10 +70,10 @@ namespace Preference.Tests
             Put(game, "talon", 32, 1);
         }
 
-        // Ticks two cards (box 1 holds a talon card, box 2 a card of the hand) and presses the discard button.
-        static void Discard(Game game, int first, int second)
+        // Ticks box 1 (a talon card) and box 2 (a card of the hand) and presses the discard button.
+        static void Discard(Game game)
         {
-            game.Get<CheckBox>("checkBox" + first).Checked = game.Get<CheckBox>("checkBox" + second).Checked = true;
+            game.Get<CheckBox>("checkBox1").Checked = game.Get<CheckBox>("checkBox2").Checked = true;
             PictureBox trash = game.Get<PictureBox>("btn_Trash");
             Raise(trash, "OnMouseEnter");
             Raise(trash, "OnClick");
@@ -227,7 +227,7 @@ namespace Preference.Tests
                 game.Set("tzogos", "7 hearts");
                 Bidding_over(game);
                 game.Call("Move_talons_to_human");
-                Discard(game, 1, 2);
+                Discard(game);
 
                 ComboBox english = game.Get<ComboBox>("combo_English_bet"), greek = game.Get<ComboBox>("combo_Greek_bet");
                 List<string> bets = new List<string> { "7 hearts", "7 no trumps" };
@@ -286,7 +286,7 @@ namespace Preference.Tests
                 Assert_trash_shows(game, 1, 3, 4, 11, 12, 19, 20, 27, 28, 29, 30, 32);
                 Assert.Empty(shown);
 
-                Discard(game, 1, 2);
+                Discard(game);
                 Assert.Equal(new Point(350, 450), game.Get<ComboBox>("combo_Greek_bet").Location);
                 PictureBox talon = game.Get<PictureBox>("ptr_Talon_2");
                 Game.Pump(() => talon.Left == 880);
