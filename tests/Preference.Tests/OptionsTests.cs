@@ -141,17 +141,17 @@ namespace Preference.Tests
                 Click(game, "Menu_Your_name");
                 Assert.True(group.Visible);
                 game.Get<TextBox>("text_Name").Text = "Nikos";
-                Round.Click(game.Get<PictureBox>("btn_Up_Font"));
-                Round.Click(game.Get<PictureBox>("btn_Up_Font"));
-                Round.Click(game.Get<PictureBox>("btn_Down_Font"));
+                Round.Raise(game.Get<PictureBox>("btn_Up_Font"), "OnClick");
+                Round.Raise(game.Get<PictureBox>("btn_Up_Font"), "OnClick");
+                Round.Raise(game.Get<PictureBox>("btn_Down_Font"), "OnClick");
                 Assert.Equal(13f, player.Font.Size);
-                Round.Click(game.Get<PictureBox>("btn_OK_name"));
+                Round.Raise(game.Get<PictureBox>("btn_OK_name"), "OnClick");
                 Assert.False(group.Visible);
                 Assert.Equal("Nikos", player.Text);
                 Assert.Equal("Nikos", game.Get<string>("name"));
 
                 Click(game, "Menu_Your_name");
-                Round.Click(game.Get<PictureBox>("btn_Cancel_name"));
+                Round.Raise(game.Get<PictureBox>("btn_Cancel_name"), "OnClick");
                 Assert.False(group.Visible);
                 Assert.Equal("Player", player.Text);
                 Assert.Equal(12.75f, player.Font.Size);

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -14,14 +13,8 @@ namespace Preference.Tests
         static Game Start()
         {
             Game game = new Game();
-            Game.Pump(() => game.Get<Label>("lbl_Player_bet").Left < 1000, 60000);
+            Round.Idle(game);
             return game;
-        }
-
-        // Raises an event through the control, as the player would (OnClick, OnMouseEnter).
-        static void Raise(Control control, string on)
-        {
-            typeof(Control).GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
         }
 
         // Writes cards into one of the game's 1-based arrays.
@@ -75,8 +68,8 @@ namespace Preference.Tests
         {
             game.Get<CheckBox>("checkBox1").Checked = game.Get<CheckBox>("checkBox2").Checked = true;
             PictureBox trash = game.Get<PictureBox>("btn_Trash");
-            Raise(trash, "OnMouseEnter");
-            Raise(trash, "OnClick");
+            Round.Raise(trash, "OnMouseEnter");
+            Round.Raise(trash, "OnClick");
             Assert.Equal(new[] { 4, 11, 12, 19, 20, 27, 28, 29, 30, 32 }, Cards(game, "player_cards", 10));
         }
 
@@ -184,7 +177,7 @@ namespace Preference.Tests
                 Put(game, "talon", 2, 25);
                 Human_bids(game, "6 spades", "Pass", "7 hearts");
                 Label question = game.Get<Label>("lbl_Question");
-                Raise(game.Get<Label>("lbl_Player_Pass"), "OnClick");
+                Round.Raise(game.Get<Label>("lbl_Player_Pass"), "OnClick");
                 Game.Pump(() => question.Left < 1000);
                 Assert.Equal("PC", game.Get<string>("tzogadoros"));
                 Assert.Equal("7 hearts", game.Get<string>("tzogos"));
@@ -207,7 +200,7 @@ namespace Preference.Tests
                 Human_hand(game);
                 Human_bids(game, "7 hearts", "Pass", "Pass");
                 Panel trash = game.Get<Panel>("panel_Trash");
-                Raise(game.Get<Label>("lbl_Player_bet"), "OnClick");
+                Round.Raise(game.Get<Label>("lbl_Player_bet"), "OnClick");
                 Game.Pump(() => trash.Left < 1000);
                 Assert.Equal("MAN", game.Get<string>("tzogadoros"));
                 Assert.Equal("7 hearts", game.Get<string>("tzogos"));
@@ -244,7 +237,7 @@ namespace Preference.Tests
                 Assert.Equal(new Point(510, 437), game.Get<PictureBox>("btn_OK").Location);
 
                 english.SelectedIndex = 2;
-                Raise(game.Get<PictureBox>("btn_OK"), "OnClick");
+                Round.Raise(game.Get<PictureBox>("btn_OK"), "OnClick");
                 Assert.Equal("♠", game.Get<string>("atou"));
                 Assert.Equal("=>8♠", game.Get<Label>("lbl_tzogos").Text);
                 PictureBox card = game.Get<PictureBox>("ptr_Human_card_1");
@@ -323,21 +316,21 @@ namespace Preference.Tests
                 game.Set("invite", invite);
                 game.Set("invited_must_help", true);
 
-                Raise(game.Get<Label>("lbl_Question"), "OnClick");
+                Round.Raise(game.Get<Label>("lbl_Question"), "OnClick");
                 Label query = game.Get<Label>("lbl_Invite_query");
                 Assert.Equal(invite, query.Left < 1000);
                 if (invite)
-                    Raise(query, "OnClick");
+                    Round.Raise(query, "OnClick");
                 string called = game.Get<string>("kalesmenos");
                 // The computers' cards on the table (HY, PC, then the human), then the human's turn.
                 PictureBox card = game.Get<PictureBox>("ptr_Human_card_1"), table = game.Get<PictureBox>("ptr_Table_card_" + (invite && first == "HY" ? 2 : 1));
                 Game.Pump(() => card.Enabled && table.Left < 1000);
                 Assert.Equal(declarer == "HY" ? 8 : 24, game.Get<int[]>("table_cards")[1]);
 
-                Raise(card, "OnClick");
+                Round.Raise(card, "OnClick");
                 Label pot = game.Get<Label>("lbl_" + declarer + "_pot");
                 Game.Pump(() => pot.Text != "30");
-                Game.Pump(() => game.Get<Label>("lbl_Player_bet").Left < 1000, 60000);
+                Round.Idle(game);
                 Assert.Equal(invited, called);
                 Assert.Equal(declarer == "HY" ? "28" : "26", pot.Text);
             }
@@ -351,10 +344,10 @@ namespace Preference.Tests
             using (Game game = Start())
             {
                 Declared(game, first, declarer);
-                Raise(game.Get<Label>("lbl_Abandon"), "OnClick");
+                Round.Raise(game.Get<Label>("lbl_Abandon"), "OnClick");
                 Label pot = game.Get<Label>("lbl_" + declarer + "_pot");
                 Game.Pump(() => pot.Text != "30");
-                Game.Pump(() => game.Get<Label>("lbl_Player_bet").Left < 1000, 60000);
+                Round.Idle(game);
                 Assert.Equal(declarer == "HY" ? "28" : "26", pot.Text);
             }
         }

@@ -51,10 +51,10 @@ namespace Preference.Tests
             return (T)typeof(frmGame).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(game);
         }
 
-        // Raises Click through the handlers the designer attached.
-        public static void Click(Control control)
+        // Raises an event through the control, as the player would (OnClick, OnMouseEnter).
+        public static void Raise(Control control, string on)
         {
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+            typeof(Control).GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
         }
     }
 
@@ -115,7 +115,7 @@ namespace Preference.Tests
                 game.Get<PictureBox>("ptr_Table_card_2").Location = new Point(401, 450);
                 game.Get<int[]>("player_cards")[1] = 16; // A♣ takes the tenth trick
 
-                Round.Click(game.Get<PictureBox>("ptr_Human_card_1"));
+                Round.Raise(game.Get<PictureBox>("ptr_Human_card_1"), "OnClick");
                 Round.Idle(game);
 
                 Assert.Equal("28 30 30 -8 6 2", Round.Board(game.Form));
