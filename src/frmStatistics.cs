@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace Preference
@@ -39,6 +40,7 @@ namespace Preference
                 column_HY.Text = "HY2";
                 rows = new string[] { "Αρχική κάσα", "Καλύτερη κάσα", "Χειρότερη κάσα", "Αρχικά καπίκια", "Καλύτερα καπίκια", "Χειρότερα καπίκια" };
             }
+            if (input.size > 0) lbl_Name.Font = new Font(lbl_Name.Font.FontFamily, input.size, lbl_Name.Font.Style);
             lbl_Time.Text += input.hours.ToString("00") + ":" + input.minutes.ToString("00") + ":" + input.seconds.ToString("00");
             int[,] figures = {
                 { input.PC_initial_pot, input.player_initial_pot, input.HY_initial_pot },
