@@ -27,6 +27,12 @@ namespace Preference.Tests
             }
         }
 
+        // A frmGame that the game opened itself (a loaded game).
+        public Game(frmGame form)
+        {
+            Form = form;
+        }
+
         public T Get<T>(string name)
         {
             return (T)typeof(frmGame).GetField(name, Members).GetValue(Form);

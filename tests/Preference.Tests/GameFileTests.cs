@@ -38,17 +38,17 @@ namespace Preference.Tests
 
                 game.Get<ToolStripMenuItem>("Menu_load_game").PerformClick();
 
-                Form loaded = null;
+                Game loaded = null;
                 foreach (Form f in Application.OpenForms)
-                    if (f is frmGame && f != game.Form) loaded = f;
+                    if (f is frmGame && f != game.Form) loaded = new Game((frmGame)f);
                 using (loaded)
                 {
-                    Game.Pump(() => loaded.Enabled && Round.Get<Label>(loaded, "lbl_Player_bet").Left == 319, 60000);
+                    Round.Idle(loaded);
                     Assert.False(game.Form.Visible);
                     Assert.Equal("21 25 27 40 -30 -10", Round.Board(loaded));
-                    Assert.Equal("Eleni", Round.Get<Label>(loaded, "lbl_Player").Text);
-                    Assert.Equal("Ενέργειες", Round.Get<ToolStripMenuItem>(loaded, "Menu_Actions").Text);
-                    Assert.Equal(DockStyle.Left, Round.Get<MenuStrip>(loaded, "Menus").Dock);
+                    Assert.Equal("Eleni", loaded.Get<Label>("lbl_Player").Text);
+                    Assert.Equal("Ενέργειες", loaded.Get<ToolStripMenuItem>("Menu_Actions").Text);
+                    Assert.Equal(DockStyle.Left, loaded.Get<MenuStrip>("Menus").Dock);
                 }
             }
             File.Delete(path);
@@ -67,7 +67,7 @@ namespace Preference.Tests
                 File.Delete("Settings.txt");
                 Assert.True(deleted);
                 Assert.Equal(7, game.Get<int>("Level"));
-                Assert.Equal("40 40 40 0 0 0", Round.Board(game.Form));
+                Assert.Equal("40 40 40 0 0 0", Round.Board(game));
                 Assert.Equal("Fast", game.Get<string>("game"));
                 Assert.Equal("Ενέργειες", game.Get<ToolStripMenuItem>("Menu_Actions").Text);
                 Assert.Equal("25/50", game.Get<string>("four_aces_gain"));

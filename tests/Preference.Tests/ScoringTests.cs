@@ -37,18 +37,13 @@ namespace Preference.Tests
         }
 
         // Pots then points, Player HY PC, as the board shows them.
-        public static string Board(Form game)
+        public static string Board(Game game)
         {
             string board = "";
             foreach (string row in new[] { "pot", "points" })
                 foreach (string who in new[] { "Player", "HY", "PC" })
-                    board += Get<Label>(game, "lbl_" + who + "_" + row).Text + " ";
+                    board += game.Get<Label>("lbl_" + who + "_" + row).Text + " ";
             return board.Trim();
-        }
-
-        public static T Get<T>(Form game, string name)
-        {
-            return (T)typeof(frmGame).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(game);
         }
 
         // Raises an event through the control, as the player would (OnClick, OnMouseEnter).
@@ -118,7 +113,7 @@ namespace Preference.Tests
                 Round.Raise(game.Get<PictureBox>("ptr_Human_card_1"), "OnClick");
                 Round.Idle(game);
 
-                Assert.Equal("28 30 30 -8 6 2", Round.Board(game.Form));
+                Assert.Equal("28 30 30 -8 6 2", Round.Board(game));
                 Assert.Equal("4", game.Get<Label>("lbl_player_pososto").Text);
                 Assert.Equal("2", game.Get<Label>("lbl_HY_pososto").Text);
                 Assert.Equal("0.67", game.Get<Label>("lbl_PC_pososto").Text);
@@ -146,7 +141,7 @@ namespace Preference.Tests
 
                 Round.Score(game, opponents, declarer, invited, contract, man, hy, pc);
 
-                Assert.Equal(board, Round.Board(game.Form));
+                Assert.Equal(board, Round.Board(game));
                 Assert.Equal(more_tricks, game.Get<string>("more_mpazes"));
             }
         }
@@ -168,7 +163,7 @@ namespace Preference.Tests
 
                 Round.Score(game, 3, "MAN", "", "6 spades", 6, 3, 1);
 
-                Assert.Equal(board, Round.Board(game.Form));
+                Assert.Equal(board, Round.Board(game));
             }
         }
 
@@ -260,7 +255,7 @@ namespace Preference.Tests
 
                 Assert.Equal(board != "", game.Form.IsDisposed);
                 if (board != "")
-                    Assert.Equal(board, Round.Board(game.Form));
+                    Assert.Equal(board, Round.Board(game));
                 Assert.Equal(seen, string.Join("|", dialogs.Seen));
                 Round.Idle(game);
             }
