@@ -382,7 +382,7 @@ namespace Preference
             {
                 case "MAN": plays_first = "HY"; break;
                 case "HY": plays_first = "PC"; break;
-                case "PC": plays_first = "HY"; break;
+                case "PC": plays_first = "MAN"; break;
             }
             write.WriteLine(plays_first); write.WriteLine("");
             write.WriteLine("[MAN]"); write.WriteLine(player_pot); write.WriteLine(player_points); write.WriteLine("");
@@ -697,7 +697,7 @@ namespace Preference
                     else//Answer for expert------------------
                     {
                         if (tzogos_MAN != "Πάσο")
-                            MessageBox.Show("έως " + tzogos_MAN + ".\nΟι έμπειροι μέχρι και " + (limit_of_bet + 1) + atou_temp + ".\nΩστόσο ορισμένοι συνδυασμοί\nδεν καλύπτονται!", "Προτείνω τζόγο", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            MessageBox.Show("έως " + Text_in_Greek(tzogos_MAN) + ".\nΟι έμπειροι μέχρι και " + (limit_of_bet + 1) + atou_temp + ".\nΩστόσο ορισμένοι συνδυασμοί\nδεν καλύπτονται!", "Προτείνω τζόγο", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         else
                             MessageBox.Show("να τζογάρετε!\nΟι έμπειροι ας πάνε έως 6 μπάζες!\nΩστόσο ορισμένοι συνδυασμοί\nδεν καλύπτονται!", "Δεν προτείνω", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }

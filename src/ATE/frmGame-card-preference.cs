@@ -333,7 +333,7 @@ namespace Preference
 
             if (number_of_AKQ_series > 0 && number_of_AKQJ_series > 0)
             {
-                number_of_AKQ_series -= number_of_AKQJ_series;
+                number_of_AKQ_series -= number_of_AKQJ_series + number_of_pentades;
             }
             else
             {
@@ -975,6 +975,9 @@ namespace Preference
 
         private void Set_power_axroma_color(string color)
         {
+            if (axroma1 == color || axroma2 == color || axroma3 == color || axroma4 == color)
+                return;
+
             switch (color)
             {
                 case "♠":

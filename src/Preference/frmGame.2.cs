@@ -364,6 +364,7 @@ namespace Preference
         // 1η Κάρτα του MAN.
         private void ptr_Human_card_1_Click(object sender, EventArgs e)
         {
+            Disable_human_cards();
             Thread Move_human_card_thread = new Thread(Move_human_card);
             Move_human_card_thread.Start(ptr_Human_card_1.Image);
         }
@@ -371,6 +372,7 @@ namespace Preference
         // 2η Κάρτα του MAN.
         private void ptr_Human_card_2_Click(object sender, EventArgs e)
         {
+            Disable_human_cards();
             Thread Move_human_card_thread = new Thread(Move_human_card);
             Move_human_card_thread.Start(ptr_Human_card_2.Image);
         }
@@ -378,6 +380,7 @@ namespace Preference
         // 3η Κάρτα του MAN.
         private void ptr_Human_card_3_Click(object sender, EventArgs e)
         {
+            Disable_human_cards();
             Thread Move_human_card_thread = new Thread(Move_human_card);
             Move_human_card_thread.Start(ptr_Human_card_3.Image);
         }
@@ -385,6 +388,7 @@ namespace Preference
         // 4η Κάρτα του MAN.
         private void ptr_Human_card_4_Click(object sender, EventArgs e)
         {
+            Disable_human_cards();
             Thread Move_human_card_thread = new Thread(Move_human_card);
             Move_human_card_thread.Start(ptr_Human_card_4.Image);
         }
@@ -392,6 +396,7 @@ namespace Preference
         // 5η Κάρτα του MAN.
         private void ptr_Human_card_5_Click(object sender, EventArgs e)
         {
+            Disable_human_cards();
             Thread Move_human_card_thread = new Thread(Move_human_card);
             Move_human_card_thread.Start(ptr_Human_card_5.Image);
         }
@@ -399,6 +404,7 @@ namespace Preference
         // 6η Κάρτα του MAN.
         private void ptr_Human_card_6_Click(object sender, EventArgs e)
         {
+            Disable_human_cards();
             Thread Move_human_card_thread = new Thread(Move_human_card);
             Move_human_card_thread.Start(ptr_Human_card_6.Image);
         }
@@ -406,6 +412,7 @@ namespace Preference
         // 7η Κάρτα του MAN.
         private void ptr_Human_card_7_Click(object sender, EventArgs e)
         {
+            Disable_human_cards();
             Thread Move_human_card_thread = new Thread(Move_human_card);
             Move_human_card_thread.Start(ptr_Human_card_7.Image);
         }
@@ -413,6 +420,7 @@ namespace Preference
         // 8η Κάρτα του MAN.
         private void ptr_Human_card_8_Click(object sender, EventArgs e)
         {
+            Disable_human_cards();
             Thread Move_human_card_thread = new Thread(Move_human_card);
             Move_human_card_thread.Start(ptr_Human_card_8.Image);
         }
@@ -420,6 +428,7 @@ namespace Preference
         // 9η Κάρτα του MAN.
         private void ptr_Human_card_9_Click(object sender, EventArgs e)
         {
+            Disable_human_cards();
             Thread Move_human_card_thread = new Thread(Move_human_card);
             Move_human_card_thread.Start(ptr_Human_card_9.Image);
         }
@@ -427,6 +436,7 @@ namespace Preference
         // 10η Κάρτα του MAN.
         private void ptr_Human_card_10_Click(object sender, EventArgs e)
         {
+            Disable_human_cards();
             Thread Move_human_card_thread = new Thread(Move_human_card);
             Move_human_card_thread.Start(ptr_Human_card_10.Image);
         }

@@ -102,7 +102,7 @@ namespace Preference
                         File.Delete("UPS.ini");
                         Close();
                         Application.Exit();
-                        goto After_Init;
+                        return;
 
                     case 2:
                         count = 0;
@@ -142,7 +142,7 @@ namespace Preference
                         File.Delete("UPS.ini");
                         Close();
                         Application.Exit();
-                        goto After_Init;
+                        return;
 
                     default:
                         goto After_Init;
@@ -233,7 +233,7 @@ namespace Preference
                     Close();
                     Application.Exit();
                 }
-
+                return;
             }
 
         After_Init:
@@ -273,7 +273,12 @@ namespace Preference
                     MessageBox.Show("You are a great lammer!", "Computer terminates the game!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 else
                     MessageBox.Show("Είσαι παντελώς άχρηστος!", "Ο Η/Υ τερματίζει το παιχνίδι!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                File.Delete("UPS.ini");
+                Close();
+                Application.Exit();
             }
+            if (IsDisposed)
+                return;
 
             // Disable human cards...            
             Reset_arrays();

@@ -876,20 +876,24 @@ namespace Preference
                         if (Oktada("MAN", plithos))
                         {
                             e = true;
+                            routina_axromon = "Oktada";
                         }
                         else
                         {
                             if (Eptada("MAN", plithos))
                             {
                                 e = true;
+                                routina_axromon = "Eptada";
                             }
                             else if (Exada("MAN", plithos))
                             {
                                 e = true;
+                                routina_axromon = "Exada";
                             }
                             else if (Count_combinations("MAN", plithos))
                             {
                                 e = true;
+                                routina_axromon = "Count_combinations";
                             }
                         }
 

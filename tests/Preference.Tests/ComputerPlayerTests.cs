@@ -42,6 +42,17 @@ namespace Preference.Tests
         }
 
         [Fact]
+        public void Without_the_suit_or_a_trump_the_smallest_card_is_thrown()
+        {
+            using (Game game = new Game())
+            {
+                Deal(game, "PC", new[] { 18, 23 }, 29);
+                game.Set("atou", "♠");
+                Assert.Equal(1, game.Call("Grab_else_play_small", "PC"));
+            }
+        }
+
+        [Fact]
         public void Must_trump_a_trumped_trick_with_a_lower_trump_rather_than_discard()
         {
             using (Game game = new Game())
@@ -93,6 +104,19 @@ namespace Preference.Tests
                 game.Set("player_pot", 0);
                 hand.CopyTo(game.Get<int[]>("PC_cards"), 1);
                 Assert.True((bool)game.Call("AssessRisk", "PC", suit, 10));
+            }
+        }
+
+        // A-K-Q-J-10 of spades and A-K-Q-J of clubs: nine sure tricks.
+        [Fact]
+        public void A_five_card_run_is_counted_once_beside_another_run()
+        {
+            using (Game game = new Game(false))
+            {
+                game.Set("plays_first", "MAN");
+                new[] { 8, 7, 6, 5, 4, 16, 15, 14, 13, 17 }.CopyTo(game.Get<int[]>("player_cards"), 1);
+                Assert.True((bool)game.Call("Count_combinations", "MAN", 10));
+                Assert.Equal("9 no trumps", game.Get<string>("tzogos_MAN"));
             }
         }
 

@@ -220,6 +220,13 @@ namespace Preference.Tests
                 game.Set("tzogos", "7 hearts");
                 Bidding_over(game);
                 game.Call("Move_talons_to_human");
+                // One box left ticked after the hover that counted two: no discard
+                CheckBox second = game.Get<CheckBox>("checkBox2");
+                game.Get<CheckBox>("checkBox1").Checked = second.Checked = true;
+                Round.Raise(game.Get<PictureBox>("btn_Trash"), "OnMouseEnter");
+                second.Checked = false;
+                Round.Raise(game.Get<PictureBox>("btn_Trash"), "OnClick");
+                Assert.Equal(new Point(350, 350), game.Get<Panel>("panel_Trash").Location);
                 Discard(game);
 
                 ComboBox english = game.Get<ComboBox>("combo_English_bet"), greek = game.Get<ComboBox>("combo_Greek_bet");
@@ -328,6 +335,7 @@ namespace Preference.Tests
                 Assert.Equal(declarer == "HY" ? 8 : 24, game.Get<int[]>("table_cards")[1]);
 
                 Round.Raise(card, "OnClick");
+                Assert.False(card.Enabled); // before a second click can reach the hand
                 Label pot = game.Get<Label>("lbl_" + declarer + "_pot");
                 Game.Pump(() => pot.Text != "30");
                 Round.Idle(game);

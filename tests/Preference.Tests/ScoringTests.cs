@@ -184,13 +184,14 @@ namespace Preference.Tests
                 game.Set("player_points", man);
                 game.Set("HY_points", hy);
                 game.Set("PC_points", -man - hy);
+                int[] hand = (int[])game.Get<int[]>("player_cards").Clone();
 
                 game.Get<ToolStripMenuItem>("Menu_New_round").PerformClick();
 
                 Assert.Equal(new[] { message }, dialogs.Seen);
                 Assert.True(game.Form.IsDisposed);
                 Assert.False(File.Exists("UPS.ini"));
-                Round.Idle(game);
+                Assert.Equal(hand, game.Get<int[]>("player_cards")); // no new deal on the closed game
             }
         }
 
@@ -198,7 +199,6 @@ namespace Preference.Tests
         [InlineData(-310, 0, "Terminate the game?", 1)] // below -100%: asked
         [InlineData(-310, 1, null, 1)] // asked once: not again before -150%
         [InlineData(-460, 1, "Terminate the game?", 2)]
-        [InlineData(-1510, 8, "You are a great lammer!", 8)] // below -500%: only told
         public void A_losing_player_is_asked_to_stop_at_each_50_percent_step(int points, int asked, string dialog, int asked_after)
         {
             using (Game game = new Game())
@@ -217,22 +217,27 @@ namespace Preference.Tests
             }
         }
 
-        [Fact]
-        public void Agreeing_to_stop_closes_the_game_and_forgets_the_saved_game()
+        [Theory]
+        [InlineData(-310, 0, "Terminate the game?")]
+        [InlineData(-460, 1, "Terminate the game?")] // asked again
+        [InlineData(-1510, 8, "You are a great lammer!")] // below -500%: the computer stops it
+        public void Agreeing_to_stop_closes_the_game_and_forgets_the_saved_game(int points, int asked, string dialog)
         {
             using (Game game = new Game())
             using (Dialogs dialogs = new Dialogs("Yes"))
             {
                 Round.Idle(game);
                 File.WriteAllText("UPS.ini", "");
-                game.Set("player_points", -310);
+                game.Set("player_points", points);
+                game.Set("times_asked_to_abandon", asked);
+                int[] hand = (int[])game.Get<int[]>("player_cards").Clone();
 
                 game.Get<ToolStripMenuItem>("Menu_New_round").PerformClick();
 
-                Assert.Equal(new[] { "Terminate the game?" }, dialogs.Seen);
+                Assert.Equal(new[] { dialog }, dialogs.Seen);
                 Assert.True(game.Form.IsDisposed);
                 Assert.False(File.Exists("UPS.ini"));
-                Round.Idle(game);
+                Assert.Equal(hand, game.Get<int[]>("player_cards"));
             }
         }
 
@@ -257,7 +262,6 @@ namespace Preference.Tests
                 if (board != "")
                     Assert.Equal(board, Round.Board(game));
                 Assert.Equal(seen, string.Join("|", dialogs.Seen));
-                Round.Idle(game);
             }
         }
     }

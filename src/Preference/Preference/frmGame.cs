@@ -353,7 +353,7 @@ namespace Preference
 			}
 
 			for (int i = 1; i <= plithos; i++)
-				for (int j = 1; j <= 10; j++)
+				for (int j = 1; j <= plithos; j++)
 					if (i != j)
 					{
 						if (cards[i] == 8)
@@ -395,7 +395,7 @@ namespace Preference
 			}
 
 			for (int i = 1; i <= plithos; i++)
-				for (int j = 1; j <= 10; j++)
+				for (int j = 1; j <= plithos; j++)
 					if (i != j)
 					{
 						if (cards[i] == 16)
@@ -437,7 +437,7 @@ namespace Preference
 			}
 
 			for (int i = 1; i <= plithos; i++)
-				for (int j = 1; j <= 10; j++)
+				for (int j = 1; j <= plithos; j++)
 					if (i != j)
 					{
 						if (cards[i] == 24)
@@ -479,7 +479,7 @@ namespace Preference
 			}
 
 			for (int i = 1; i <= plithos; i++)
-				for (int j = 1; j <= 10; j++)
+				for (int j = 1; j <= plithos; j++)
 					if (i != j)
 					{
 						if (cards[i] == 32)
@@ -521,7 +521,7 @@ namespace Preference
 			}
 
 			for (int i = 1; i <= plithos; i++)
-				for (int j = 1; j <= 10; j++)
+				for (int j = 1; j <= plithos; j++)
 					if (i != j)
 					{
 						string s1 = Get_card_type(cards[i]);
@@ -572,7 +572,7 @@ namespace Preference
 			}
 
 			for (int i = 1; i <= plithos; i++)
-				for (int j = 1; j <= 10; j++)
+				for (int j = 1; j <= plithos; j++)
 					if (i != j)
 					{
 						string s1 = Get_card_type(cards[i]);
@@ -623,7 +623,7 @@ namespace Preference
 			}
 
 			for (int i = 1; i <= plithos; i++)
-				for (int j = 1; j <= 10; j++)
+				for (int j = 1; j <= plithos; j++)
 					if (i != j)
 					{
 						string s1 = Get_card_type(cards[i]);
@@ -674,7 +674,7 @@ namespace Preference
 			}
 
 			for (int i = 1; i <= plithos; i++)
-				for (int j = 1; j <= 10; j++)
+				for (int j = 1; j <= plithos; j++)
 					if (i != j)
 					{
 						string s1 = Get_card_type(cards[i]);

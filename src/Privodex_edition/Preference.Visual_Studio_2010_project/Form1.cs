@@ -251,6 +251,7 @@ namespace Preference
 				Read_all_settings(pathname);
 				File.Copy(pathname,"UPS.ini",true);
 				Form frm = new frmGame();
+				frm.FormClosed += delegate { Close(); };
 				this.Hide(); 
 				frm.Show();
 			}
@@ -380,9 +381,9 @@ namespace Preference
 			{
 				SoundPlayer pl = new SoundPlayer((Stream)(Properties.Resources.chimes)); 
 				pl.Play();			
-				frm.ShowDialog();
 			}
 			catch{}										
+			frm.ShowDialog();
 			if(frm.DialogResult == DialogResult.OK)	result = true;
 			else result = false;
 			frm.Dispose();
@@ -612,7 +613,7 @@ namespace Preference
 		private void btn_Trash_Click(object sender, EventArgs e)
 		{
 			int count = 1;			
-			if(btn_Trash.Cursor != Cursors.No)
+			if(Count_checked() == 2)
 			{
 				Thread t = new Thread(new ThreadStart(Move_talons_from_human));
 				t.Start();			

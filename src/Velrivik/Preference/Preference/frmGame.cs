@@ -892,7 +892,7 @@ namespace Preference
                 }
             }
             //Play the smallest card
-            for (int i = 7; i >= 1; i--)
+            for (int i = 1; i <= 7; i++)
             {
                 foreach (Control c in panel_Baize.Controls)
                 {
