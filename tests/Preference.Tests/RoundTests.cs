@@ -222,10 +222,11 @@ namespace Preference.Tests
                 game.Call("Move_talons_to_human");
                 // One box left ticked after the hover that counted two: no discard
                 CheckBox second = game.Get<CheckBox>("checkBox2");
+                PictureBox trash = game.Get<PictureBox>("btn_Trash");
                 game.Get<CheckBox>("checkBox1").Checked = second.Checked = true;
-                Round.Raise(game.Get<PictureBox>("btn_Trash"), "OnMouseEnter");
+                Round.Raise(trash, "OnMouseEnter");
                 second.Checked = false;
-                Round.Raise(game.Get<PictureBox>("btn_Trash"), "OnClick");
+                Round.Raise(trash, "OnClick");
                 Assert.Equal(new Point(350, 350), game.Get<Panel>("panel_Trash").Location);
                 Discard(game);
 
