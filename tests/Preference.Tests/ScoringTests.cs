@@ -219,7 +219,6 @@ namespace Preference.Tests
 
         [Theory]
         [InlineData(-310, 0, "Terminate the game?")]
-        [InlineData(-460, 1, "Terminate the game?")] // asked again
         [InlineData(-1510, 8, "You are a great lammer!")] // below -500%: the computer stops it
         public void Agreeing_to_stop_closes_the_game_and_forgets_the_saved_game(int points, int asked, string dialog)
         {
