@@ -110,6 +110,7 @@ namespace Preference
 				{
 					this.ptr_Move_card.Location = new Point((int)(((double)i - num4) / num3), i);
 					Thread.Sleep(this.calibrate_sound_delay);
+					Application.DoEvents();
 				}
 				catch
 				{

@@ -15,7 +15,8 @@ namespace Preference
             Application.SetCompatibleTextRenderingDefault(false);
             // Mono leaves a main form of Application.Run(Form) disabled once its Load disables it (Init does): run it without one
             frmGame game = new frmGame();
-            game.FormClosed += delegate { Application.Exit(); };
+            // Mono's DoEvents, while a card flies, swallows the quit of a game closed meanwhile: quit once the loop is idle
+            Application.Idle += delegate { if (game.IsDisposed) Application.Exit(); };
             game.Show();
             Application.Run();
         }

@@ -365,80 +365,70 @@ namespace Preference
         private void ptr_Human_card_1_Click(object sender, EventArgs e)
         {
             Disable_human_cards();
-            Thread Move_human_card_thread = new Thread(Move_human_card);
-            Move_human_card_thread.Start(ptr_Human_card_1.Image);
+            BeginInvoke(new ParameterizedThreadStart(Move_human_card), ptr_Human_card_1.Image);
         }
 
         // 2η Κάρτα του MAN.
         private void ptr_Human_card_2_Click(object sender, EventArgs e)
         {
             Disable_human_cards();
-            Thread Move_human_card_thread = new Thread(Move_human_card);
-            Move_human_card_thread.Start(ptr_Human_card_2.Image);
+            BeginInvoke(new ParameterizedThreadStart(Move_human_card), ptr_Human_card_2.Image);
         }
 
         // 3η Κάρτα του MAN.
         private void ptr_Human_card_3_Click(object sender, EventArgs e)
         {
             Disable_human_cards();
-            Thread Move_human_card_thread = new Thread(Move_human_card);
-            Move_human_card_thread.Start(ptr_Human_card_3.Image);
+            BeginInvoke(new ParameterizedThreadStart(Move_human_card), ptr_Human_card_3.Image);
         }
 
         // 4η Κάρτα του MAN.
         private void ptr_Human_card_4_Click(object sender, EventArgs e)
         {
             Disable_human_cards();
-            Thread Move_human_card_thread = new Thread(Move_human_card);
-            Move_human_card_thread.Start(ptr_Human_card_4.Image);
+            BeginInvoke(new ParameterizedThreadStart(Move_human_card), ptr_Human_card_4.Image);
         }
 
         // 5η Κάρτα του MAN.
         private void ptr_Human_card_5_Click(object sender, EventArgs e)
         {
             Disable_human_cards();
-            Thread Move_human_card_thread = new Thread(Move_human_card);
-            Move_human_card_thread.Start(ptr_Human_card_5.Image);
+            BeginInvoke(new ParameterizedThreadStart(Move_human_card), ptr_Human_card_5.Image);
         }
 
         // 6η Κάρτα του MAN.
         private void ptr_Human_card_6_Click(object sender, EventArgs e)
         {
             Disable_human_cards();
-            Thread Move_human_card_thread = new Thread(Move_human_card);
-            Move_human_card_thread.Start(ptr_Human_card_6.Image);
+            BeginInvoke(new ParameterizedThreadStart(Move_human_card), ptr_Human_card_6.Image);
         }
 
         // 7η Κάρτα του MAN.
         private void ptr_Human_card_7_Click(object sender, EventArgs e)
         {
             Disable_human_cards();
-            Thread Move_human_card_thread = new Thread(Move_human_card);
-            Move_human_card_thread.Start(ptr_Human_card_7.Image);
+            BeginInvoke(new ParameterizedThreadStart(Move_human_card), ptr_Human_card_7.Image);
         }
 
         // 8η Κάρτα του MAN.
         private void ptr_Human_card_8_Click(object sender, EventArgs e)
         {
             Disable_human_cards();
-            Thread Move_human_card_thread = new Thread(Move_human_card);
-            Move_human_card_thread.Start(ptr_Human_card_8.Image);
+            BeginInvoke(new ParameterizedThreadStart(Move_human_card), ptr_Human_card_8.Image);
         }
 
         // 9η Κάρτα του MAN.
         private void ptr_Human_card_9_Click(object sender, EventArgs e)
         {
             Disable_human_cards();
-            Thread Move_human_card_thread = new Thread(Move_human_card);
-            Move_human_card_thread.Start(ptr_Human_card_9.Image);
+            BeginInvoke(new ParameterizedThreadStart(Move_human_card), ptr_Human_card_9.Image);
         }
 
         // 10η Κάρτα του MAN.
         private void ptr_Human_card_10_Click(object sender, EventArgs e)
         {
             Disable_human_cards();
-            Thread Move_human_card_thread = new Thread(Move_human_card);
-            Move_human_card_thread.Start(ptr_Human_card_10.Image);
+            BeginInvoke(new ParameterizedThreadStart(Move_human_card), ptr_Human_card_10.Image);
         }
 
         void Move_human_card(object karta)
@@ -511,6 +501,7 @@ namespace Preference
                 {
                     ptr_Move_card.Location = new Point((int)((rezultant_y - b) / a), rezultant_y);
                     Thread.Sleep(Convert.ToInt32(1)); //Λειτουργία εξομάλυνσης της οθόνης.
+                    Application.DoEvents();
                 }
                 catch { }
             }
@@ -797,7 +788,8 @@ namespace Preference
             try
             {
                 Thread.Sleep(Convert.ToInt32(123));
-                SoundPlayer player = new SoundPlayer(Properties.Resources.We_will_rock_you); player.Play();
+                using (System.IO.Stream sound = Properties.Resources.We_will_rock_you)
+                using (SoundPlayer player = new SoundPlayer(sound)) { player.Load(); player.Play(); }
                 Thread.Sleep(Convert.ToInt32(234));
             }
             catch { }
@@ -808,7 +800,8 @@ namespace Preference
             try
             {
                 Thread.Sleep(Convert.ToInt32(345));
-                SoundPlayer player = new SoundPlayer(Properties.Resources.Backdoor_man); player.Play();
+                using (System.IO.Stream sound = Properties.Resources.Backdoor_man)
+                using (SoundPlayer player = new SoundPlayer(sound)) { player.Load(); player.Play(); }
                 Thread.Sleep(Convert.ToInt32(7890));
             }
             catch { }
@@ -819,7 +812,8 @@ namespace Preference
             try
             {
                 Thread.Sleep(Convert.ToInt32(345));
-                SoundPlayer player = new SoundPlayer(Properties.Resources.We_are_the_champions); player.Play();
+                using (System.IO.Stream sound = Properties.Resources.We_are_the_champions)
+                using (SoundPlayer player = new SoundPlayer(sound)) { player.Load(); player.Play(); }
                 Thread.Sleep(Convert.ToInt32(7890));
             }
             catch { }

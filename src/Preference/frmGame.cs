@@ -163,6 +163,8 @@ namespace Preference
                 if (HY_points < 0) HY = true;
                 if (PC_points < 0) PC = true;
 
+                if (gain == 0) goto After_Init; // nobody below 0: no loser yet, the game goes on
+
                 if (gain == 1)
                 {
                     if (player)

@@ -48,7 +48,7 @@ namespace Preference.Tests
             return typeof(frmGame).GetMethod(name, Members).Invoke(Form, args);
         }
 
-        // Runs the message loop until the condition holds (the game animates in its own threads).
+        // Runs the message loop until the condition holds (the deal animates in its own thread, the play in the form's queue).
         public static void Pump(Func<bool> until, int timeout_ms = 30000)
         {
             Stopwatch watch = Stopwatch.StartNew();

@@ -323,6 +323,13 @@ namespace Preference.Tests
                 game.Set("Level", 1);
                 game.Set("invite", invite);
                 game.Set("invited_must_help", true);
+                // The cards played (hidden in the hands) and the tricks counted on the board change on the form's thread.
+                int ui = System.Threading.Thread.CurrentThread.ManagedThreadId, off_ui = 0;
+                EventHandler on_ui = (s, e) => { if (System.Threading.Thread.CurrentThread.ManagedThreadId != ui) off_ui++; };
+                foreach (Control c in game.Get<Panel>("panel_Baize").Controls)
+                    c.VisibleChanged += on_ui;
+                foreach (string who in new[] { "Player", "HY", "PC" })
+                    game.Get<Label>("lbl_" + who + "_tricks").TextChanged += on_ui;
 
                 Round.Raise(game.Get<Label>("lbl_Question"), "OnClick");
                 Label query = game.Get<Label>("lbl_Invite_query");
@@ -342,6 +349,7 @@ namespace Preference.Tests
                 Round.Idle(game);
                 Assert.Equal(invited, called);
                 Assert.Equal(declarer == "HY" ? "28" : "26", pot.Text);
+                Assert.Equal(0, off_ui);
             }
         }
 

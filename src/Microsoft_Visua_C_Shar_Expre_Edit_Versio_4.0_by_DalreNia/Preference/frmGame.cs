@@ -46,12 +46,14 @@ namespace Preference
 		void click()
 		{
 			Microsoft.VisualBasic.Devices.Audio au = new Microsoft.VisualBasic.Devices.Audio();
-			au.Play(Preference.Properties.Resources.clickerx, Microsoft.VisualBasic.AudioPlayMode.WaitToComplete);
+			using (System.IO.Stream sound = Preference.Properties.Resources.clickerx)
+				au.Play(sound, Microsoft.VisualBasic.AudioPlayMode.WaitToComplete);
 		}			// Play sound
 		void ding()
 		{
 			Microsoft.VisualBasic.Devices.Audio au = new Microsoft.VisualBasic.Devices.Audio();
-			au.Play(Preference.Properties.Resources.ding, Microsoft.VisualBasic.AudioPlayMode.WaitToComplete);
+			using (System.IO.Stream sound = Preference.Properties.Resources.ding)
+				au.Play(sound, Microsoft.VisualBasic.AudioPlayMode.WaitToComplete);
 		}			// Play sound
 
 

@@ -571,9 +571,7 @@ namespace Preference
                 }
             if (HY_has_played_times < 10)
                 {
-                Thread HY_card;
-                HY_card = new Thread(new ParameterizedThreadStart(Move_HY_card));
-                HY_card.Start(local_card);
+                BeginInvoke(new ParameterizedThreadStart(Move_HY_card), local_card);
                 }
             }
 
@@ -678,6 +676,7 @@ namespace Preference
                     {
                     ptr_Move_card.Location = new Point((int)((y - c) / m), y);
                     Thread.Sleep(calibrate_sound_delay);
+                    Application.DoEvents();
                     }
                 catch (System.Exception) { }
                 }
@@ -820,9 +819,7 @@ namespace Preference
 
             if (PC_has_played_times < 10)
                 {
-                Thread PC_card;
-                PC_card = new Thread(new ParameterizedThreadStart(Move_PC_card));
-                PC_card.Start(local_card);
+                BeginInvoke(new ParameterizedThreadStart(Move_PC_card), local_card);
                 }
             }
 

@@ -188,9 +188,7 @@ namespace Preference
             case "PC": PC_tricks ++; break;
             }
 
-            System.Threading.Thread T1 = new System.Threading.Thread
-               (new System.Threading.ParameterizedThreadStart(Move_grabbed_cards));
-            T1.Start(grabber);
+            BeginInvoke(new System.Threading.ParameterizedThreadStart(Move_grabbed_cards), grabber);
         }
 
         void  Trick_grabber_2_players()
@@ -246,9 +244,7 @@ namespace Preference
             case "HY": HY_tricks ++; break;
             case "PC": PC_tricks ++; break;
             }
-            System.Threading.Thread T1 = new System.Threading.Thread
-               (new System.Threading.ParameterizedThreadStart(Move_grabbed_cards));
-            T1.Start(grabber);
+            BeginInvoke(new System.Threading.ParameterizedThreadStart(Move_grabbed_cards), grabber);
         }
 
         void Move_grabbed_cards(object grabber)
@@ -294,6 +290,7 @@ namespace Preference
                     {
                         ptr_Move_card.Location = new Point((int)((i - B) / A), i);
                         System.Threading.Thread.Sleep(1);
+                        Application.DoEvents();
                     }
                     catch { }
                 }
@@ -303,6 +300,7 @@ namespace Preference
                     {
                         ptr_Move_card.Location = new Point((int)((i - B) / A), i);
                         System.Threading.Thread.Sleep(1);
+                        Application.DoEvents();
                     }
                     catch { }
                 }
