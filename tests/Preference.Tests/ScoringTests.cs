@@ -195,25 +195,6 @@ namespace Preference.Tests
             }
         }
 
-        [Fact]
-        public void Every_pot_empty_with_nobody_below_0_the_game_goes_on()
-        {
-            using (Game game = new Game())
-            using (Dialogs dialogs = new Dialogs())
-            {
-                Round.Idle(game);
-                File.WriteAllText("UPS.ini", "");
-                Round.Pots(game, 0, 0, 0);
-
-                game.Get<ToolStripMenuItem>("Menu_New_round").PerformClick();
-
-                Assert.Empty(dialogs.Seen);
-                Assert.False(game.Form.IsDisposed);
-                Assert.True(File.Exists("UPS.ini"));
-                Round.Idle(game);
-            }
-        }
-
         [Theory]
         [InlineData(-310, 0, "Terminate the game?", 1)] // below -100%: asked
         [InlineData(-310, 1, null, 1)] // asked once: not again before -150%

@@ -41,17 +41,13 @@ namespace Preference
 		{	
 			sort_black_red = true;
 			if(panel_Trash.Location.X<1000)
-			{
 				// The talons are touched!
-				Uncheck_trash_checkboxes();
-				Sort_and_show_human_and_talon_cards();
-			}
+				Sort_cards(player_cards,10,"MAN");
 			else
-			{
 				// We are playing normal game
 				Sort_cards(player_cards,10,"MAN");
-				Set_human_cards();
-			}
+						
+			Set_human_cards();
 			Menu_Black_red.Checked = true;
 			Menu_Spades_Clubs_Diamonds_Hearts.Checked = false;
 		}
@@ -60,17 +56,13 @@ namespace Preference
 		{
 			sort_black_red = false;
 			if(panel_Trash.Location.X<1000)
-			{
 				// The talons are touched!
-				Uncheck_trash_checkboxes();
-				Sort_and_show_human_and_talon_cards();
-			}
+				Sort_cards(player_cards,10,"MAN");
 			else
-			{
 				// We are playing normal game
 				Sort_cards(player_cards,10,"MAN");			
-				Set_human_cards();
-			}
+			
+			Set_human_cards();
 			Menu_Black_red.Checked = false;
 			Menu_Spades_Clubs_Diamonds_Hearts.Checked = true;
 		}	
